@@ -19,14 +19,13 @@ public class Timer : MonoBehaviour
 	void Update ()
 	{
 		startTime -= Time.deltaTime;
-		// Example: with startTime = 125.4 this shows "2:5"; seconds are not zero-padded and can
-		// round up to "60".
+		// Whole seconds, two digits: with startTime = 125.4 this shows "2:05".
 		string minutes = ((int)startTime / 60).ToString ();
-		string seconds = (startTime % 60).ToString ("f0");
+		string seconds = ((int)startTime % 60).ToString ("00");
 		timeText.text = minutes + ":" + seconds;
-		// With the time scale at zero, deltaTime is 0 and startTime stops changing, but this block
-		// still runs every frame, repeating the ad calls.
+		// The countdown stops here, so the fail panel and its ads are asked for once.
 		if (startTime <= 0) {
+			enabled = false;
 			Time.timeScale = 0;
 			levelFail.SetActive (true);
 			AdsManager.Instance.ShowHeyzappAmob ();
