@@ -9,8 +9,8 @@ public class MaleCollision : MonoBehaviour
 	public PassengerScript M;
 	public PassengerScript MD;
 	/// <summary>
-	/// Static and shared by every instance; it is a separate flag from collision.DropPassenger,
-	/// which PassengerScript reads.
+	/// Static and shared by every instance; PassengerScript reads it for male passengers and
+	/// collision.DropPassenger for female ones.
 	/// </summary>
 	public static bool DropPassenger;
 	public GameObject RccMainCam;

@@ -65,7 +65,7 @@ public class PassengerScript : MonoBehaviour
 			inBus = true;
 			transform.parent = bus.transform;
 			gameObject.SetActive (false);
-		} else if (collision.DropPassenger) {
+		} else if (Gender == gender.Female ? collision.DropPassenger : MaleCollision.DropPassenger) {
 			if (Gender == gender.Female) {
 				GetComponent<Animation> ().Play ("walk");
 				gameObject.SetActive (false);
