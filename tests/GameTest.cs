@@ -26,7 +26,8 @@ public abstract class GameTest
 	/// </summary>
 	protected static string Play (params string[] lines)
 	{
-		return lines.Aggregate (Program.Boot (), (screen, line) => Program.Run (line));
+		Program.Boot ();
+		return Run (lines);
 	}
 
 	protected static string Run (params string[] lines)
