@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -46,11 +47,7 @@ namespace UnityEngine
 				layout (Application.loadedLevel);
 			}
 			Time.deltaTime = length * Time.timeScale;
-			List<MonoBehaviour> scripts = new List<MonoBehaviour> ();
-			foreach (GameObject o in objects.ToArray ())
-				foreach (Component c in o.components)
-					if (c is MonoBehaviour)
-						scripts.Add ((MonoBehaviour)c);
+			MonoBehaviour[] scripts = objects.SelectMany (o => o.GetComponents<MonoBehaviour> ()).ToArray ();
 			foreach (MonoBehaviour s in scripts)
 				if (!s.started && Runs (s)) {
 					s.started = true;
