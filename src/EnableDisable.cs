@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows the drop marker after a pickup trigger and the parking marker after a drop trigger; female
-/// and male tags are handled the same way.
+/// Shows the drop marker after a pickup trigger and, in its place, the parking marker after a drop
+/// trigger; female and male tags are handled the same way.
 /// </summary>
 public class EnableDisable : MonoBehaviour
 {
@@ -30,6 +30,7 @@ public class EnableDisable : MonoBehaviour
 		}
 		if (obj.gameObject.tag == "dropf") {
 			Parking.SetActive (true);
+			Drop.SetActive (false);
 		}
 		if (obj.gameObject.tag == "pickm") {
 			Drop.SetActive (true);
@@ -37,6 +38,7 @@ public class EnableDisable : MonoBehaviour
 		}
 		if (obj.gameObject.tag == "dropm") {
 			Parking.SetActive (true);
+			Drop.SetActive (false);
 		}
 	}
 }
