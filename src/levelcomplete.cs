@@ -58,17 +58,17 @@ public class levelcomplete : MonoBehaviour
 			RCCCarControllerV2.SteeringDraw=true;
 			// The failure is delayed so the crash overlay shows first; WaitForSeconds uses scaled
 			// time, so this only finishes while the time scale is above zero.
-			StartCoroutine (abc ());
+			StartCoroutine (CrashFail ());
 			Crash.SetActive (true);
 		} else if (car.gameObject.tag == "Human") {
 			RCCCarControllerV2.SteeringDraw=true;
 			HumanDead.SetActive (true);
-			StartCoroutine (def ());
+			StartCoroutine (HumanDeadFail ());
 		}
 
 
 	}
-	IEnumerator abc ()
+	IEnumerator CrashFail ()
 	{
 		yield return new WaitForSeconds (1f);
 		Time.timeScale = 0;
@@ -79,7 +79,7 @@ public class levelcomplete : MonoBehaviour
 		AdsManager.Instance.DestroyNativeLargeTopLeft ();
 		AdsManager.Instance.ShownativeaddsmallBottomRight ();
 	}
-	IEnumerator def ()
+	IEnumerator HumanDeadFail ()
 	{
 		yield return new WaitForSeconds (1f);
 		Time.timeScale = 0;
