@@ -22,9 +22,9 @@ public class levelcomplete : MonoBehaviour
 
 	}
 
-	public void OnCollisionEnter (Collision car)
+	public void OnCollisionEnter (Collision other)
 	{
-		if (car.gameObject.tag == "Finish") {
+		if (other.gameObject.tag == "Finish") {
 			RCCCarControllerV2.SteeringDraw=true;
 			// The completion panel appears with physics frozen.
 			Time.timeScale = 0;
@@ -54,13 +54,13 @@ public class levelcomplete : MonoBehaviour
 			AdsManager.Instance.DestroyNativeSmallBottomCentre ();
 			AdsManager.Instance.DestroyNativeLargeTopLeft ();
 			AdsManager.Instance.ShownativeaddsmallBottomRight ();
-		} else if (car.gameObject.tag == "Crash") {
+		} else if (other.gameObject.tag == "Crash") {
 			RCCCarControllerV2.SteeringDraw=true;
 			// The failure is delayed so the crash overlay shows first; WaitForSeconds uses scaled
 			// time, so this only finishes while the time scale is above zero.
 			StartCoroutine (CrashFail ());
 			Crash.SetActive (true);
-		} else if (car.gameObject.tag == "Human") {
+		} else if (other.gameObject.tag == "Human") {
 			RCCCarControllerV2.SteeringDraw=true;
 			HumanDead.SetActive (true);
 			StartCoroutine (HumanDeadFail ());
