@@ -11,7 +11,7 @@ public class GameplayTests : GameTest
 	}
 
 	[Fact]
-	public void G1OnlyTheChosenLevelRootIsActive ()
+	public void OnlyTheChosenLevelRootIsActive ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne");
 		Assert.Equal (new[] { "Lev_1" }, LevelRoots ());
@@ -22,7 +22,7 @@ public class GameplayTests : GameTest
 	}
 
 	[Fact]
-	public void G2NextAfterTheLastLevelLoadsNothing ()
+	public void NextAfterTheLastLevelLoadsNothing ()
 	{
 		PlayerPrefs.SetInt ("level9", 1);
 		Play ("wait 7", "click Play", "click LevelTen", "hit Finish", "click Next");
@@ -31,7 +31,7 @@ public class GameplayTests : GameTest
 	}
 
 	[Fact]
-	public void G2GameplayMenuPausesResumesRestartsAndLeaves ()
+	public void GameplayMenuPausesResumesRestartsAndLeaves ()
 	{
 		string screen = Play ("wait 7", "click Play", "click LevelOne", "wait 2", "click pause");
 		Assert.EndsWith ("timer 1:57 | time scale 0 | audio on", screen);
@@ -48,7 +48,7 @@ public class GameplayTests : GameTest
 	}
 
 	[Fact]
-	public void G3CountdownShowsWholeSecondsAndFailsOnceAtZero ()
+	public void CountdownShowsWholeSecondsAndFailsOnceAtZero ()
 	{
 		Assert.Contains ("timer 1:59", Play ("wait 7", "click Play", "click LevelOne"));
 		Assert.Contains ("timer 0:04", Run ("wait 115.5"));
@@ -60,7 +60,7 @@ public class GameplayTests : GameTest
 	}
 
 	[Fact]
-	public void G4FinishCompletesTheLevelAndUnlocksTheNext ()
+	public void FinishCompletesTheLevelAndUnlocksTheNext ()
 	{
 		Assert.Contains ("time scale 0", Play ("wait 7", "click Play", "click LevelOne", "hit Finish"));
 		Assert.True (Shows ("levelcomp"));
@@ -68,7 +68,7 @@ public class GameplayTests : GameTest
 	}
 
 	[Fact]
-	public void G4CrashAndHumanShowTheirOverlayThenFailAfterASecond ()
+	public void CrashAndHumanShowTheirOverlayThenFailAfterASecond ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne");
 		foreach (string hit in new[] { "Crash", "Human" }) {

@@ -4,7 +4,7 @@ using Xunit;
 public class MainMenuTests : GameTest
 {
 	[Fact]
-	public void M1LoadingScreenGivesWayToMainPanelAfterSixSeconds ()
+	public void LoadingScreenGivesWayToMainPanelAfterSixSeconds ()
 	{
 		Play ("wait 5.9");
 		Assert.True (Shows ("loading"));
@@ -15,7 +15,7 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void M2LockHidesOnceThePreviousLevelIsDoneAndRefusesItsButtonUntilThen ()
+	public void LockHidesOnceThePreviousLevelIsDoneAndRefusesItsButtonUntilThen ()
 	{
 		PlayerPrefs.SetInt ("level1", 1);
 		string screen = Play ("wait 7", "click Play", "click LevelThree");
@@ -26,7 +26,7 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void M3PlayOpensLevelSelectionAndBackReturns ()
+	public void PlayOpensLevelSelectionAndBackReturns ()
 	{
 		Play ("wait 7", "click Play");
 		Assert.True (Shows ("LevelSelection"));
@@ -37,7 +37,7 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void M4SoundButtonsPauseAndResumeAllAudio ()
+	public void SoundButtonsPauseAndResumeAllAudio ()
 	{
 		Assert.EndsWith ("audio paused", Play ("wait 7", "click SoundOn"));
 		Assert.True (Shows ("SOundOff"));
@@ -51,14 +51,14 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void M5MoreOpensTheStorePage ()
+	public void MoreOpensTheStorePage ()
 	{
 		Play ("wait 7");
 		Assert.Contains ("open https://play.google.com/store/apps/developer?id=", Printed ("click More"));
 	}
 
 	[Fact]
-	public void M6BackKeyAsksBeforeQuitting ()
+	public void BackKeyAsksBeforeQuitting ()
 	{
 		Play ("wait 7", "key Escape");
 		Assert.True (Shows ("Quitpanel"));
@@ -71,7 +71,7 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void M7LevelOneResetsCountAndLoadsTheGameplayScene ()
+	public void LevelOneResetsCountAndLoadsTheGameplayScene ()
 	{
 		PlayerPrefs.SetInt ("count", 4);
 		Assert.StartsWith ("scene 1: Gameply_Menu Lev_1 GamePly", Play ("wait 7", "click Play", "click LevelOne"));

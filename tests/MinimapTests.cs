@@ -6,7 +6,7 @@ using Xunit;
 public class MinimapTests
 {
 	[Fact]
-	public void N1MapRadiusIsTheSmallerHalfExtent ()
+	public void MapRadiusIsTheSmallerHalfExtent ()
 	{
 		GameObject map = new GameObject ("map");
 		map.AddComponent<RectTransform> ().sizeDelta = new Vector2 (200, 100);
@@ -14,7 +14,7 @@ public class MinimapTests
 	}
 
 	[Fact]
-	public void N2ArrowTurnsOrLogsWithoutARectTransform ()
+	public void ArrowTurnsOrLogsWithoutARectTransform ()
 	{
 		Quaternion turn = new Quaternion (0, 0, 0.6f, 0.8f);
 		GameObject arrow = new GameObject ("arrow");

@@ -9,7 +9,7 @@ public class PassengerTests : GameTest
 	}
 
 	[Fact]
-	public void P1PickupStartsThePassengerAndACutSceneOnce ()
+	public void PickupStartsThePassengerAndACutSceneOnce ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne");
 		foreach (string[] pickup in new[] { new[] { "pickf", "f" }, new[] { "pickm", "M" } }) {
@@ -28,7 +28,7 @@ public class PassengerTests : GameTest
 	}
 
 	[Fact]
-	public void P2PassengerWalksToTheNearerDoorHoldingTheBusThenBoards ()
+	public void PassengerWalksToTheNearerDoorHoldingTheBusThenBoards ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne");
 		Rigidbody bus = GameObject.Find ("Bus").GetComponent<Rigidbody> ();
@@ -48,7 +48,7 @@ public class PassengerTests : GameTest
 	}
 
 	[Fact]
-	public void P2DropPassengerWithoutItsFlagIdlesThenHides ()
+	public void DropPassengerWithoutItsFlagIdlesThenHides ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne");
 		PassengerScript p = Passenger ("FD");
@@ -62,7 +62,7 @@ public class PassengerTests : GameTest
 	}
 
 	[Fact]
-	public void P3DropShowsThePassengerWhoHidesOnItsOwnFlag ()
+	public void DropShowsThePassengerWhoHidesOnItsOwnFlag ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne", "enter pickm", "wait 4", "enter pickf", "wait 4");
 		foreach (string[] drop in new[] { new[] { "dropm", "MD", "maleWalk" }, new[] { "dropf", "FD", "walk" } }) {
@@ -80,7 +80,7 @@ public class PassengerTests : GameTest
 	}
 
 	[Fact]
-	public void P4MarkersFollowPickupsAndDrops ()
+	public void MarkersFollowPickupsAndDrops ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne");
 		Assert.False (Shows ("Drop") || Shows ("Parking"));
@@ -94,7 +94,7 @@ public class PassengerTests : GameTest
 	}
 
 	[Fact]
-	public void P5PassengerMomentsAskNoAdWhileFinishingAsksItsPlacements ()
+	public void PassengerMomentsAskNoAdWhileFinishingAsksItsPlacements ()
 	{
 		Play ("wait 7", "click Play", "click LevelOne");
 		Assert.DoesNotContain ("ad ", Printed ("enter pickf", "enter dropf", "enter pickm", "enter dropm"));
